@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using Miming.Util;
+using Miming.Persist;
+using Miming.Gui;
+
+namespace Miming.Commands
+{
+    /// <summary>
+    /// Holds no commands, so nothing can be run from it.
+    /// </summary>
+    public class FileCommands
+    { 
+    }
+}

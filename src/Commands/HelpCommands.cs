@@ -1,0 +1,9 @@
+namespace Miming.Commands
+{
+    /// <summary>
+    /// Holds no commands, so nothing can be run from it.
+    /// </summary>
+    public class HelpCommands
+    {
+    }
+}
