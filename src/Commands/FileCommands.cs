@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Miming.Util;
-using Miming.Persist;
 using Miming.Gui;
 
 namespace Miming.Commands

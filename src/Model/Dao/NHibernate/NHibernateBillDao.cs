@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using NHibernate;
-using NHibernate.Expression;
 
 namespace Miming.Model.Dao.NHibernate
 {

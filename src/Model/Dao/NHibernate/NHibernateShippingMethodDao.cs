@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Miming.Model.Dao.Interface;
 using NHibernate.Criterion;
 using NHibernate;
-using Miming.Tools;
 
 namespace Miming.Model.Dao.NHibernate
 {
