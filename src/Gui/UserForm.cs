@@ -109,6 +109,7 @@ namespace Miming.Gui
 			this.Controls.Add(this.buttonCancel);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "UserForm";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Add User";
 			this.ResumeLayout(false);
 		}

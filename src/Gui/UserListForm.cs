@@ -30,8 +30,8 @@ namespace Miming.Gui
 		protected override void OnActivated(EventArgs e)  
 		{  
 			base.OnActivated (e);  
-			// This reloads on every activation, so a user added through the dialog appears once
-			// this window is active again.
+			// This reloads on every activation. A window under a modal dialog is not activated
+			// again when the dialog closes, so ButtonAddClick reloads as well.
 			this.Model = SessionFacade.FindAllUsers();
 		}  
 
@@ -56,6 +56,7 @@ namespace Miming.Gui
 		private void ButtonAddClick(object sender, System.EventArgs e)
 		{
 			MainForm.Instance.AddDialog(new UserForm());
+			this.Model = SessionFacade.FindAllUsers();
 		}
 		
 		/// <summary>
