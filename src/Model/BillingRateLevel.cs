@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Billing rate level of a vendor or an employee. Members are virtual so the mapping layer can proxy the class.
+    /// Billing rate level of a vendor or an employee. Members are virtual so the mapping layer can
+    /// proxy the class.
     /// </summary>
     public class BillingRateLevel
     {

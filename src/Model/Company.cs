@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// The company whose books are kept; CompanySingleton holds the one in use. Members are virtual so the mapping layer can proxy the class.
+    /// The company whose books are kept; CompanySingleton holds the one in use. Members are virtual
+    /// so the mapping layer can proxy the class.
     /// </summary>
     public class Company
     {

@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Message printed for the customer on a sales document. Members are virtual so the mapping layer can proxy the class.
+    /// Message printed for the customer on a sales document. Members are virtual so the mapping
+    /// layer can proxy the class.
     /// </summary>
     public class CustomerMessage
     {

@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Type that a customer's jobs are grouped by. Members are virtual so the mapping layer can proxy the class.
+    /// Type that a customer's jobs are grouped by. Members are virtual so the mapping layer can
+    /// proxy the class.
     /// </summary>
     public class JobType
     {

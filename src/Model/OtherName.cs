@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// A name that is neither a customer, a vendor nor an employee. Members are virtual so the mapping layer can proxy the class.
+    /// A name that is neither a customer, a vendor nor an employee. Members are virtual so the
+    /// mapping layer can proxy the class.
     /// </summary>
     public class OtherName
     {

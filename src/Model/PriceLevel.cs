@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Price level given to a customer. Members are virtual so the mapping layer can proxy the class.
+    /// Price level given to a customer. Members are virtual so the mapping layer can proxy the
+    /// class.
     /// </summary>
     public class PriceLevel
     {

@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Sales tax code of a customer or a sales document. Members are virtual so the mapping layer can proxy the class.
+    /// Sales tax code of a customer or a sales document. Members are virtual so the mapping layer
+    /// can proxy the class.
     /// </summary>
     public class SalesTaxCode
     {

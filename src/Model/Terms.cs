@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Payment terms of a customer, vendor or bill. Members are virtual so the mapping layer can proxy the class.
+    /// Payment terms of a customer, vendor or bill. Members are virtual so the mapping layer can
+    /// proxy the class.
     /// </summary>
     public class Terms
     {

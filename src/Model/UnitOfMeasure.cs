@@ -1,7 +1,8 @@
 namespace Miming.Model
 {
     /// <summary>
-    /// Unit that a line's quantity is counted in. Members are virtual so the mapping layer can proxy the class.
+    /// Unit that a line's quantity is counted in. Members are virtual so the mapping layer can
+    /// proxy the class.
     /// </summary>
     public class UnitOfMeasure
     {
