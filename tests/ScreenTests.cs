@@ -92,7 +92,7 @@ namespace Miming.Tests
         }
 
         [Fact]
-        public void MainWindowMenuRunsCreateNewItemAndOpensTheUserList()
+        public void MainWindowMenuHoldsCreateNewItemAndTheUserList()
         {
             OnScreen(() =>
             {
