@@ -92,6 +92,7 @@ namespace Miming.Tests
 
             Assert.Equal(user.Id, SessionFacade.ReadUserByNameAndPassword("login", "secret").Id);
             Assert.Null(SessionFacade.ReadUserByNameAndPassword("login", "wrong"));
+            Assert.Null(SessionFacade.ReadUserByNameAndPassword("login", "Secret"));
         }
 
         [Fact]
