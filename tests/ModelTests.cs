@@ -85,15 +85,15 @@ namespace Miming.Tests
         }
 
         [Fact]
-        public void BillLineTakesTheItemCostOnlyThroughItsSetter()
+        public void BillLineTakesTheItemCost()
         {
-            Item item = new Item { Cost = 12.5 };
-            BillItem line = new BillItem(item, 4);
-            Assert.Equal(0, line.Cost);
-
-            line.Item = item;
+            BillItem line = new BillItem(new Item { Cost = 12.5 }, 4);
             Assert.Equal(12.5, line.Cost);
             Assert.Equal(50, line.Amount);
+
+            line.Item = new Item { Cost = 2 };
+            Assert.Equal(2, line.Cost);
+            Assert.Equal(8, line.Amount);
         }
 
         [Fact]

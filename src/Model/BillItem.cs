@@ -82,10 +82,10 @@ namespace Miming.Model {
         }
 
         /// <summary>
-        /// Assigns the field directly, so Cost is not copied from the item and stays zero.
+        /// Item is set through its setter, so the item's Cost becomes the line's Cost.
         /// </summary>
         public BillItem(Item item, double quantity) {
-            this.item = item;
+            this.Item = item;
             this.quantity = quantity;
 
 
