@@ -27,12 +27,13 @@ namespace Miming.Util
         /// </summary>
         public static Microsoft.Win32.RegistryKey CheckCurrentUserRegistry()
         {
-            if (Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CurrentUserSubKey) == null)
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CurrentUserSubKey);
+            if (key == null)
             {
-                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CurrentUserSubKey);
+                key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CurrentUserSubKey);
             }
             
-            return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(CurrentUserSubKey);
+            return key;
         }
 
         /// <summary>
@@ -41,18 +42,21 @@ namespace Miming.Util
         /// </summary>
         public static Microsoft.Win32.RegistryKey CheckLocalMachineRegistry()
         {
-            if (Microsoft.Win32.Registry.LocalMachine.CreateSubKey(LocalMachineSubKey) == null)
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(LocalMachineSubKey);
+            if (key == null)
             {
-                Microsoft.Win32.Registry.LocalMachine.CreateSubKey(LocalMachineSubKey);
+                key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(LocalMachineSubKey);
             }
-            return Microsoft.Win32.Registry.LocalMachine.CreateSubKey(LocalMachineSubKey);
+            return key;
         }
 
 
         public static void SetCurrentUserValue(string key, object val)
         {
-            Microsoft.Win32.RegistryKey reg = CheckCurrentUserRegistry();
-            reg.SetValue(key, val);
+            using (Microsoft.Win32.RegistryKey reg = CheckCurrentUserRegistry())
+            {
+                reg.SetValue(key, val);
+            }
         }
 
         /// <summary>
@@ -60,14 +64,18 @@ namespace Miming.Util
         /// </summary>
         public static object GetCurrentUserValue(string key)
         {
-            Microsoft.Win32.RegistryKey reg = CheckCurrentUserRegistry();
-            return reg.GetValue(key);
+            using (Microsoft.Win32.RegistryKey reg = CheckCurrentUserRegistry())
+            {
+                return reg.GetValue(key);
+            }
         }
 
         public static void SetLocalMachineValue(string key, object val)
         {
-            Microsoft.Win32.RegistryKey reg = CheckLocalMachineRegistry();
-            reg.SetValue(key, val);
+            using (Microsoft.Win32.RegistryKey reg = CheckLocalMachineRegistry())
+            {
+                reg.SetValue(key, val);
+            }
         }
 
 
