@@ -31,7 +31,7 @@ namespace Miming.Model.Dao.NHibernate {
 		/// Returns every account, with no filter or ordering applied.
 		/// </summary>
 		public IList<Account> FindAll() {
-			return (IList<Account>)NHibernateHelper.OpenSession().CreateCriteria(typeof(Account)).List<Account>();
+			return NHibernateHelper.OpenSession().CreateCriteria(typeof(Account)).List<Account>();
 		}
 	}
 }

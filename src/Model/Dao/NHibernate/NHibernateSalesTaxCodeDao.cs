@@ -30,7 +30,7 @@ namespace Miming.Model.Dao.NHibernate {
 		/// Returns every sales tax code, with no filter or ordering applied.
 		/// </summary>
 		public IList<SalesTaxCode> FindAll() {
-			return (IList<SalesTaxCode>)NHibernateHelper.OpenSession().CreateCriteria(typeof(SalesTaxCode)).List<SalesTaxCode>();
+			return NHibernateHelper.OpenSession().CreateCriteria(typeof(SalesTaxCode)).List<SalesTaxCode>();
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Miming.Model.Dao.NHibernate {
 		/// tracks.
 		/// </summary>
 		public IList<Terms> FindAll() {
-			return (IList<Terms>)NHibernateHelper.OpenSession().CreateCriteria(typeof(Terms)).List<Terms>();
+			return NHibernateHelper.OpenSession().CreateCriteria(typeof(Terms)).List<Terms>();
 		}	
 	}
 }

@@ -27,7 +27,7 @@ namespace Miming.Model.Dao.NHibernate {
 		/// Returns every vendor, with no filter or ordering applied.
 		/// </summary>
 		public IList<Vendor> FindAll() {
-			return (IList<Vendor>)NHibernateHelper.OpenSession().CreateCriteria(typeof(Vendor)).List<Vendor>();
+			return NHibernateHelper.OpenSession().CreateCriteria(typeof(Vendor)).List<Vendor>();
 		}
 	}
 }
