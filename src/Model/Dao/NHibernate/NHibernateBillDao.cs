@@ -35,11 +35,10 @@ namespace Miming.Model.Dao.NHibernate
 
         public IList<Bill> FindAll() {
             // Returns every bill, or an empty list when there are none.
-            IList<Bill> list = NHibernateHelper
+            return NHibernateHelper
                 .OpenSession()
                 .CreateCriteria(typeof(Bill))
                 .List<Bill>();
-            return list;
         }
         #endregion
     }

@@ -35,8 +35,7 @@ namespace Miming.Model.Dao.NHibernate
 
         public IList<Class> FindAll() {
             // Returns every row, or an empty list when there are none.
-            IList<Class> list = NHibernateHelper.OpenSession().CreateCriteria(typeof(Class)).List<Class>();
-            return list;
+            return NHibernateHelper.OpenSession().CreateCriteria(typeof(Class)).List<Class>();
         }
         #endregion
     }

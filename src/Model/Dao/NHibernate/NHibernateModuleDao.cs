@@ -45,8 +45,7 @@ namespace Miming.Model.Dao.NHibernate
 
         public IList<Module> FindAll()
         {
-            IList<Module> list = NHibernateHelper.OpenSession().CreateCriteria(typeof(Module)).List<Module>();
-            return list;
+            return NHibernateHelper.OpenSession().CreateCriteria(typeof(Module)).List<Module>();
         }
         #endregion
     }

@@ -34,8 +34,7 @@ namespace Miming.Model.Dao.NHibernate
 
         public IList<OtherName> FindAll() {
             // Returns every alternate name, or an empty list when there are none.
-            IList<OtherName> list = NHibernateHelper.OpenSession().CreateCriteria(typeof(OtherName)).List<OtherName>();
-            return list;
+            return NHibernateHelper.OpenSession().CreateCriteria(typeof(OtherName)).List<OtherName>();
         }
         #endregion
     }

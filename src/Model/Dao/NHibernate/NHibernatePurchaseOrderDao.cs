@@ -30,12 +30,10 @@ namespace Miming.Model.Dao.NHibernate
 
         public IList<PurchaseOrder> FindAll() {
             // Returns every order, or an empty list when there are none.
-            IList<PurchaseOrder> list = NHibernateHelper
+            return NHibernateHelper
                 .OpenSession()
                 .CreateCriteria(typeof(PurchaseOrder))
                 .List<PurchaseOrder>();
-
-            return list;
         }
         #endregion
     }
