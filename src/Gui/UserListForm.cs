@@ -42,9 +42,9 @@ namespace Miming.Gui
 			listBox1.Items.Clear();
 			// Model must be an IList<User>, because the as cast gives null for anything else and
 			// the loop then throws.
-			foreach(User r in Model as System.Collections.Generic.IList<User>)
+			foreach(User user in Model as System.Collections.Generic.IList<User>)
 			{
-				listBox1.Items.Add(r.Name);
+				listBox1.Items.Add(user.Name);
 			}
 		}
 
