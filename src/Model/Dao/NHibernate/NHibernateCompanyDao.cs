@@ -6,7 +6,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Persists Company records; each call uses its own session opened from NHibernateHelper.
+    /// Persists Company records; each call uses the one session that NHibernateHelper shares.
     /// </summary>
     public class NHibernateCompanyDao : ICompanyDao
     {

@@ -5,8 +5,8 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Same pattern as the other DAOs: a new session per call, and writes are flushed before the
-    /// method returns.
+    /// Same pattern as the other DAOs: the shared session for every call, and writes are flushed
+    /// before the method returns.
     /// </summary>
     public class NHibernateEmployeeDao : IEmployeeDao
     {

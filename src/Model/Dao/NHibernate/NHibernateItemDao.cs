@@ -6,7 +6,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Same per-call session pattern as the other DAOs; sessions are opened and never closed here.
+    /// Same pattern as the other DAOs: the shared session, which is never closed here.
     /// </summary>
     public class NHibernateItemDao : IItemDao
     {

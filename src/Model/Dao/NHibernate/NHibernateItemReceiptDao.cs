@@ -5,7 +5,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Persists receipts with a fresh session per call. Whether the Items lines are saved along
+    /// Persists receipts through the shared session. Whether the Items lines are saved along
     /// with the receipt depends on the mapping's cascade settings.
     /// </summary>
     public class NHibernateItemReceiptDao : IItemReceiptDao

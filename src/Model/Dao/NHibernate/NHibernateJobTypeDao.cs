@@ -5,7 +5,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Each call opens its own session and never closes it. Writes are flushed before returning.
+    /// Each call uses the shared session and never closes it. Writes are flushed before returning.
     /// </summary>
     public class NHibernateJobTypeDao : IJobTypeDao
     {

@@ -4,7 +4,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Each call opens its own session, so objects from different calls are not tracked together.
+    /// Each call uses the shared session, so objects from different calls are tracked together.
     /// </summary>
     public class NHibernateModuleDao :Interface.IModuleDao
     {

@@ -5,8 +5,8 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Each operation uses a new, never-closed session. Save and delete are flushed right away, so
-    /// each change is written by the time the call returns.
+    /// Each operation uses the shared, never-closed session. Save and delete are flushed right
+    /// away, so each change is written by the time the call returns.
     /// </summary>
     public class NHibernatePriceLevelDao : IPriceLevelDao
     {

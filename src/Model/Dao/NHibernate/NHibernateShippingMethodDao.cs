@@ -6,7 +6,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Each call opens its own session and leaves it open; returned objects stay tied to that
+    /// Each call uses the shared session and leaves it open; returned objects stay tied to that
     /// session.
     /// </summary>
     public class NHibernateShippingMethodDao : IShippingMethodDao

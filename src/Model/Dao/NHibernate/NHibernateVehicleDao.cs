@@ -5,7 +5,7 @@ using NHibernate;
 namespace Miming.Model.Dao.NHibernate
 {
     /// <summary>
-    /// Each call opens a separate session and flushes writes immediately, and no session is ever
+    /// Each call uses the shared session and flushes writes immediately, and no session is ever
     /// disposed here.
     /// </summary>
     public class NHibernateVehicleDao : IVehicleDao
