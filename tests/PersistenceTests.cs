@@ -11,7 +11,7 @@ using Xunit;
 namespace Miming.Tests
 {
     /// <summary>
-    /// The data layer's jobs through SessionFacade, against the tests' MariaDB database. Each
+    /// What the data layer does through SessionFacade, against the tests' MariaDB database. Each
     /// read-back clears the shared session first, so that it shows what the database holds.
     /// </summary>
     public class PersistenceTests
